@@ -102,7 +102,7 @@ namespace MigrateToNoah4_4PrintCfg
       static void Migrate()
       {
         ServicesRunning();
-        BusinessAPI bs = new BusinessAPI();
+        var bs = new BusinessAPI();
         var da = new PrintManufacturerDataAccess(bs);
         string header = GetConfigurationString(bs, "Printing", "Header");
         string logo = GetConfigurationString(bs, "Printing", "Logo");
