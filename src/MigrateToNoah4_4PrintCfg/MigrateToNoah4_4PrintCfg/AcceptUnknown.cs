@@ -129,7 +129,6 @@ namespace MigrateToNoah4_4PrintCfg
         {
           Log("Noah Printing Configuration Migration to Noah 4.4 or newer");
           Log("");
-          return;
         }
         Migrate();
       }
