@@ -10,7 +10,6 @@ using log4net.Config;
 using Himsa.Noah.BusinessAPI;
 using Himsa.Noah.Common;
 using Himsa.Noah.InternalComponents;
-using MigrateToNoah4_4PrintCfg;
 
 namespace MigrateToNoah4_4PrintCfg
 {
